@@ -1,0 +1,275 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Drawing.Imaging; 
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing; //打印机
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using SorDeliverInternal;
+using System.Collections; //comparer
+using System.Data; //Table
+using System.Text;  //Encoding
+using System.Linq;
+using Analysis;
+
+namespace zentador
+{
+    public partial class Form3 : Form
+    {
+        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.listView2.Items.Count != 0)
+            {
+                // The flag is set before the document is attached so the preview is built with it
+                // set.
+                this.yulan_1=true;
+                this.printPreviewControl1.Document = this.printDocument1;
+                this.printPreviewControl1.Show();
+            }
+        }
+
+        private void radioButton2_CheckedChanged(object sender, EventArgs e)
+        {
+            if (this.listView2.Items.Count != 0)
+            {
+                this.yulan_1 = true;
+                this.printPreviewControl1.Document = this.printDocument1;
+                this.printPreviewControl1.Show();
+            }
+        }
+
+        // 初始化根目录
+        private void LoadRootNodes()
+        {
+            ShellItem SHITem = new ShellItem();
+            TreeNode RootNode = new TreeNode();
+            RootNode.Text = SHITem.DisplayName;
+            RootNode.ImageIndex = SHITem.IconIndex;
+            RootNode.SelectedImageIndex = SHITem.IconIndex;
+            RootNode.Tag = SHITem;
+            // Name carries the file-system path that ListViewShow_TreeNode passes to
+            // Directory.GetFiles.
+            RootNode.Name = SHITem.Path;
+            ArrayList SubItemList = SHITem.GetSubFolders();
+            foreach (ShellItem SubItem in SubItemList)
+            {
+                TreeNode Shell = new TreeNode();
+                Shell.Text = SubItem.DisplayName;
+                Shell.ImageIndex = SubItem.IconIndex;
+                Shell.SelectedImageIndex = SubItem.IconIndex;
+                Shell.Tag = SubItem;
+                Shell.Name = SubItem.Path;
+                // The ".." child is only a placeholder that makes the node show an expand marker;
+                // treeview_showfolder replaces it with the real subfolders.
+                if (SubItem.IsFolder && SubItem.HasSubFolder) Shell.Nodes.Add("..");
+                RootNode.Nodes.Add(Shell);
+            }
+            treeView1.Nodes.Clear();
+            treeView1.Nodes.Add(RootNode);
+        }
+
+        // 显示骤然选定树节点相对应的文件夹列表
+        private void ListViewShow_TreeNode(TreeNode NodeDir)
+        {
+            //清除ListView所有项 
+            listView1.Clear();
+            // Shell items without a usable folder path make GetFiles throw; the catch leaves the
+            // list empty instead of failing.
+            try
+            {
+                //获取选中节点的目录名
+                textBox3.Text = NodeDir.Name;
+                //获取节点下的所有文件名
+                string[] FileName = Directory.GetFiles(NodeDir.Name);
+                foreach (string i in FileName)
+                {
+                    string FileShow;
+                    // Upper-casing lets ".sor" and ".Sor" match as well.
+                    string FileEx = Path.GetExtension(i).ToUpper();
+                    if (FileEx == ".SOR" )
+                    {
+                        FileShow = Path.GetFileName(i);
+                        ListViewItem ListItem = new ListViewItem(FileShow);
+                        // The full path stored here is what button1_Click uses to reject
+                        // duplicates.
+                        ListItem.ToolTipText = Path.GetFullPath(i);
+                        listView1.ShowItemToolTips = true;
+                        listView1.Items.Add(ListItem);
+                                              
+                    }
+                }
+            }
+            catch {}
+        }
+        
+        //显示节点为搜索到的文件信息
+        private void ListViewShow_DirFileName(string DirFileName)
+        {
+            //清除ListView所有项 
+            listView1.Clear();
+            try
+            {
+                //获取指定目录中的子目录
+                string[] subDirName = Directory.GetDirectories(DirFileName);
+                foreach (string i in subDirName)
+                {
+                    ListViewItem ListItem = new ListViewItem(i);
+                    listView1.Items.Add(ListItem);
+                }
+                //获取指定目录中的文件列表
+                string[] FileName = Directory.GetFiles(DirFileName);
+                foreach (string i in FileName)
+                {
+                    ListViewItem ListItem = new ListViewItem(i);
+                    listView1.Items.Add(ListItem);
+                }
+            }
+            catch { }
+        }
+        //显示节点选中节点下的子节点 
+        private void TreeViewShow(TreeNode NodeDir)
+        {
+            try
+            {
+                //如果子节点为空则增加子节点 
+                if (NodeDir.Nodes.Count == 0)
+                {
+                  
+                //如果节点为根节点则获取电脑磁盘为子节点
+                    if (NodeDir.Parent == null)
+                    {
+                        //获取电脑机械盘信息列表
+                        string[] Drives = Directory.GetLogicalDrives();
+                        foreach (string i in Drives)
+                        {
+                            TreeNode Shell = new TreeNode(i);
+                            //保存子节点路径 
+                            Shell.Tag = i;
+                            NodeDir.Nodes.Add(Shell);
+                        }
+                    }
+                    //否则获取节点下的文件目录为子节点 
+                    else
+                    {
+                        //获取指定目录下的目录列表
+                        string[] SubDir = Directory.GetDirectories((string)NodeDir.Tag);
+                        foreach (string i in SubDir)
+                        {
+                            //列出节点目录下的子目录 
+                            TreeNode Shell = new TreeNode(i);
+                            Shell.Tag = i;
+                            NodeDir.Nodes.Add(Shell);
+                        }
+                        //展开节点 
+                        NodeDir.Expand();
+                    }
+                }
+               
+            }
+            catch { }
+        }
+
+        private void treeview_showfolder(TreeNode kaka)
+        {
+            // Clearing first drops the ".." placeholder and any earlier children, so selecting the
+            // same node again rebuilds it instead of adding duplicates.
+            kaka.Nodes.Clear();
+            //遍历每项子项目，将他们加入treeview的节点
+            ShellItem SHITem = (ShellItem)kaka.Tag;
+            ArrayList SubItemList = SHITem.GetSubFolders();
+            foreach (ShellItem SubItem in SubItemList)
+            {
+                TreeNode RootNode = new TreeNode();
+                RootNode.Text = SubItem.DisplayName;
+                RootNode.ImageIndex = SubItem.IconIndex;
+                RootNode.SelectedImageIndex = SubItem.IconIndex;
+                RootNode.Tag = SubItem;
+                RootNode.Name = SubItem.Path;
+
+                if (SubItem.IsFolder && SubItem.HasSubFolder) RootNode.Nodes.Add("..");
+                kaka.Nodes.Add(RootNode);
+
+            }
+            kaka.Expand();
+        }
+
+        private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            // The file list is shown before the node's children are rebuilt.
+            ListViewShow_TreeNode(e.Node);
+            treeview_showfolder(e.Node); 
+        }
+
+        private void listView1_DoubleClick(object sender, EventArgs e)
+        {
+
+            // Copies only the file name; the new item gets no path tooltip, so the path check in
+            // button1_Click never matches it.
+            foreach (int ListIndex in this.listView1.SelectedIndices)
+            {
+                ListViewItem ListSeclect = new ListViewItem(this.listView1.Items[ListIndex].Text);
+                this.listView2.Items.Add(ListSeclect);
+            }
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            foreach (int ListIndex in this.listView1.SelectedIndices)
+            {
+                ListViewItem ListSeclect = new ListViewItem(this.listView1.Items[ListIndex].Text);
+                ListSeclect.ToolTipText = this.listView1.Items[ListIndex].ToolTipText;
+                // Duplicates are matched on the full path kept in ToolTipText, not on the file
+                // name, so same-named traces from different folders can both be listed.
+                if(this.listView2.Items.Cast<ListViewItem>().Any(i => i.ToolTipText   == this.listView1.Items[ListIndex].ToolTipText .Trim()) == true)
+                {}
+                else
+                   this.listView2.Items.Add(ListSeclect);
+
+                this.listView2.ShowItemToolTips = true;
+
+            }
+            // The preview is only refreshed when the print list has items, so an empty list leaves
+            // the previous preview showing.
+            if (this.listView2.Items.Count != 0)
+            {
+                this.yulan_1 = true;
+                this.printPreviewControl1.Document = this.printDocument1;
+                this.printPreviewControl1.Show();
+            }
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            foreach (ListViewItem ListSeclect in this.listView2.SelectedItems)
+            {
+                this.listView2.Items.RemoveAt(ListSeclect.Index);
+            }
+        }
+
+        private void button3_Click(object sender, EventArgs e)
+        {
+            // Clear also removes any columns, not just the items.
+            this.listView2.Clear();
+        }
+
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+      /// <summary>
+      /// Cuts toward zero instead of rounding. ToFixed(3.14159, 2): n = 100, 3 + Floor(14.159) /
+      /// 100 = 3.14. For -3.14159 Ceiling is used so the cut also goes toward zero: -3 +
+      /// Ceiling(-14.159) / 100 = -3.14.
+      /// </summary>
+      public static double ToFixed(double d, int s)
+	{
+	    double n = Math.Pow(10,s);
+        if (d<0)
+        return Math.Truncate(d) + Math.Ceiling((d - Math.Truncate(d)) * n) / n ;
+        else
+	    return  Math.Truncate(d) + Math.Floor((d - Math.Truncate(d)) * n) / n ;
+	}
+
+    }
+}
