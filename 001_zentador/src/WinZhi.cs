@@ -25,4 +25,13 @@ internal class WinZhi
 	public static int suoyin;
     public static int Languae_selected = 0;
 	public static double weizhi;
+
+	public enum languae
+	{
+		en_us,
+		zh_cn,
+		ru,
+		zh_tw,
+		pt_br
+	}
 }

@@ -6,12 +6,12 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing; //打印机
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using SorDeliverInternal;
+using SorInternal;
 using System.Collections; //comparer
 using System.Data; //Table
 using System.Text;  //Encoding
 using System.Linq;
-using Analysis;
+using analysis;
 
 namespace zentador
 {
@@ -204,13 +204,22 @@ namespace zentador
         private void listView1_DoubleClick(object sender, EventArgs e)
         {
 
-            // Copies only the file name; the new item gets no path tooltip, so the path check in
-            // button1_Click never matches it.
+            // Copies the file name and its path tooltip, which the report opens, as button1_Click
+            // does.
             foreach (int ListIndex in this.listView1.SelectedIndices)
             {
                 ListViewItem ListSeclect = new ListViewItem(this.listView1.Items[ListIndex].Text);
+                ListSeclect.ToolTipText = this.listView1.Items[ListIndex].ToolTipText;
                 this.listView2.Items.Add(ListSeclect);
             }
+        }
+
+        private void button11_Click(object sender, EventArgs e)
+        {
+            // Adds every listed file the way button1_Click adds the selected ones.
+            foreach (ListViewItem ListItem in this.listView1.Items)
+                ListItem.Selected = true;
+            button1_Click(sender, e);
         }
 
         private void button1_Click(object sender, EventArgs e)

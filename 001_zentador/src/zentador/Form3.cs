@@ -13,6 +13,18 @@ namespace zentador
 {
     public partial class Form3 : Form
     {
+        // The captions of the report window, read by key in Form3_Load.
+        private System.Resources.ResourceManager LocRM = new System.Resources.ResourceManager("zentador.Lang", typeof(Form3).Assembly);
+        // The report's left margin, from Fiber.Properties.Settings.Default.leftMargins.
+        private int leftMargins;
+        // Set while the window's own preview is drawn: the preview shows one page.
+        private bool yulan_1;
+
+        public Form3()
+        {
+            InitializeComponent();
+        }
+
         #region //////////report//////////
         #region load_form3
         /// <summary>

@@ -85,4 +85,17 @@ namespace zentador
         }
     }
 
+    /// <summary>
+    /// One entry of the UserName block's position and trend list.
+    /// </summary>
+    public class Posi_Tread_List
+    {
+    }
+
+    /// <summary>
+    /// One entry of the UserName block's ghost event list.
+    /// </summary>
+    public class Ghost_Event_List
+    {
+    }
 }

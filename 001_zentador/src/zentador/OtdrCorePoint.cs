@@ -139,8 +139,8 @@ namespace zentador
             set { _End_Event = value; }
         }
 
-        private Special_Proprietary_another _USER_NAME;
-        public Special_Proprietary_another USER_NAME
+        private Fiber.UserName _USER_NAME;
+        public Fiber.UserName USER_NAME
         {
             get { return _USER_NAME; }
             set { _USER_NAME = value; }
