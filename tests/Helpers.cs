@@ -37,8 +37,8 @@ namespace zentador.Tests
         public List<Ev> Events = new List<Ev>
         {
             new Ev { Time = 0, Loss = 0, Reflectance = -45000, Code = "1F9999", Cumulative = 0 },
-            new Ev { Time = 5000, Loss = 120, Attenuation = 350, Reflectance = 0, Cumulative = 120 },
-            new Ev { Time = 15000, Loss = 500, Attenuation = 340, Reflectance = -30000, Code = "1E9999", Cumulative = 620 },
+            new Ev { Time = 250, Loss = 120, Attenuation = 350, Reflectance = 0, Cumulative = 120 },
+            new Ev { Time = 750, Loss = 500, Attenuation = 340, Reflectance = -30000, Code = "1E9999", Cumulative = 620 },
         };
         public bool NoCumulative;
         public ushort EndEvent = 2;

@@ -648,7 +648,7 @@ namespace analysis
         /// <summary>
         /// Reads the supplier strings one after another. Each one starts right after the previous
         /// string and its single zero terminator, so the +1 added at each step must stay in order.
-        /// The strings are read but not stored in the returned object.
+        /// The seven strings are returned in the order they stand, the supplier first.
         /// </summary>
         public SupParams SupParam()
         {
@@ -660,6 +660,13 @@ namespace analysis
             string OTDR_NAME = readString(SupParams_Index + OT_ID.Length + SOR_VERSION.Length + OT_TYPE.Length + SN.Length + 14);
             string OPTIONS = readString(SupParams_Index + OT_ID.Length + SOR_VERSION.Length + OT_TYPE.Length + SN.Length + OTDR_NAME.Length + 15);
             string TEST_ID = readString(SupParams_Index + OT_ID.Length + SOR_VERSION.Length + OT_TYPE.Length + SN.Length + OTDR_NAME.Length + OPTIONS.Length + 16);
+            sp.SupplierName = OT_ID;
+            sp.MainFrameID = SOR_VERSION;
+            sp.MainFrameSN = OT_TYPE;
+            sp.OptlModeID = SN;
+            sp.OptlModeSN = OTDR_NAME;
+            sp.SoftwareRev = OPTIONS;
+            sp.other = TEST_ID;
             return sp;
         }
 

@@ -130,7 +130,9 @@ namespace SorInternal
         {
             try
             {
-                WriteSorFile(System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path), ref sorData.sr, ref sorData.ad, sorData.dBData, sorData.volData);
+                // The native writer answers false when the file can't be written.
+                if (!WriteSorFile(System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path), ref sorData.sr, ref sorData.ad, sorData.dBData, sorData.volData))
+                    return false;
             }
             catch (Exception d)
             {
