@@ -181,6 +181,7 @@ namespace zentador.Tests
         public void Click(string button)
         {
             Get<Button>(button).PerformClick();
+            Application.DoEvents();
         }
 
         /// <summary>

@@ -26,6 +26,7 @@ namespace zentador
                 this.yulan_1=true;
                 this.printPreviewControl1.Document = this.printDocument1;
                 this.printPreviewControl1.Show();
+                this.printPreviewControl1.InvalidatePreview();
             }
         }
 
@@ -36,6 +37,7 @@ namespace zentador
                 this.yulan_1 = true;
                 this.printPreviewControl1.Document = this.printDocument1;
                 this.printPreviewControl1.Show();
+                this.printPreviewControl1.InvalidatePreview();
             }
         }
 
@@ -245,6 +247,7 @@ namespace zentador
                 this.yulan_1 = true;
                 this.printPreviewControl1.Document = this.printDocument1;
                 this.printPreviewControl1.Show();
+                this.printPreviewControl1.InvalidatePreview();
             }
         }
 
@@ -264,6 +267,87 @@ namespace zentador
 
         private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
+        }
+
+        /// <summary>
+        /// Loads the file into sorData and fills its UITable with one row per event: number,
+        /// type, distance (km), loss (dB), reflectance (dB), attenuation (dB/km), cumulative loss
+        /// (dB).
+        /// </summary>
+        private void openfile(string path)
+        {
+            string errorMessage = "";
+            sorData.FilePath = path;
+            sorData.FileName = Path.GetFileName(path);
+            if (!SorDeliver.ReadSor(path, sorData.sorDeliver, ref errorMessage))
+                MessageBox.Show(errorMessage, sorData.FileName);
+            DataTable table = sorData.UITable;
+            if (table.Columns.Count == 0)
+                for (int i = 0; i < 7; i++)
+                    table.Columns.Add();
+            table.Clear();
+            SorDeliver.ScanResult sr = sorData.sorDeliver.sr;
+            for (int i = 0; i < sr.cKEN; i++)
+            {
+                SorDeliver.Event ev = sr.aKE[i];
+                table.Rows.Add((i + 1).ToString(), ev.eType.ToString().Substring(3),
+                    sorData.sorDeliver.DistanceArray[ev.iSLI].ToString("0.000"), (ev.iEL / 1000.0).ToString("0.000"),
+                    (ev.iER / 1000.0).ToString("0.000"), (ev.iAC / 1000.0).ToString("0.000"), (ev.iCL / 1000.0).ToString("0.000"));
+            }
+        }
+
+        /// <summary>
+        /// The SOR time, seconds since 1970-01-01 UTC as decimal text, as local time.
+        /// </summary>
+        private static DateTime IntToTime(string seconds)
+        {
+            return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(long.Parse(seconds)).ToLocalTime();
+        }
+
+        // "print": every page to the printer.
+        private void button5_Click(object sender, EventArgs e)
+        {
+            // Mono's preview leaves its own controller on the document; printing goes to the printer.
+            if (this.printDocument1.PrintController is PrintControllerWithStatusDialog)
+                this.printDocument1.PrintController = new StandardPrintController();
+            this.printDocument1.Print();
+        }
+
+        // "Print Setup"
+        private void 打印ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (PageSetupDialog setup = new PageSetupDialog())
+            {
+                setup.Document = this.printDocument1;
+                setup.ShowDialog(this);
+            }
+        }
+
+        // "Preview"
+        private void 打印预览ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // As in button5_Click: the dialog's preview gets its own controller.
+            if (this.printDocument1.PrintController is PrintControllerWithStatusDialog)
+                this.printDocument1.PrintController = new StandardPrintController();
+            this.printPreviewDialog1.Document = this.printDocument1;
+            this.printPreviewDialog1.ShowDialog(this);
+        }
+
+        // "Left margin setting": kept in the settings for the next start; the preview moves by it.
+        private void 页边距设置ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            int margin;
+            string answer = Microsoft.VisualBasic.Interaction.InputBox(LocRM.GetString("Left margin setting"), LocRM.GetString("report"), this.leftMargins.ToString());
+            if (!int.TryParse(answer, out margin))
+                return;
+            this.leftMargins = margin;
+            Fiber.Properties.Settings.Default.leftMargins = margin.ToString();
+            Fiber.Properties.Settings.Default.Save();
+            if (this.listView2.Items.Count != 0)
+            {
+                this.yulan_1 = true;
+                this.printPreviewControl1.InvalidatePreview();
+            }
         }
 
       /// <summary>

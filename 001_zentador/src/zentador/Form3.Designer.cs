@@ -72,6 +72,7 @@ namespace zentador
             this.button3 = new System.Windows.Forms.Button();
             this.printDocument1 = new System.Drawing.Printing.PrintDocument();
             this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
+            this.tChart1 = new System.Windows.Forms.Panel();
             this.menuStrip1.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
@@ -103,9 +104,13 @@ namespace zentador
             this.页边距设置ToolStripMenuItem});
             this.打印设置ToolStripMenuItem.Name = "打印设置ToolStripMenuItem";
             this.打印ToolStripMenuItem.Name = "打印ToolStripMenuItem";
+            this.打印ToolStripMenuItem.Click += new System.EventHandler(this.打印ToolStripMenuItem_Click);
             this.打印预览ToolStripMenuItem.Name = "打印预览ToolStripMenuItem";
+            this.打印预览ToolStripMenuItem.Click += new System.EventHandler(this.打印预览ToolStripMenuItem_Click);
             this.打印ToolStripMenuItem1.Name = "打印ToolStripMenuItem1";
+            this.打印ToolStripMenuItem1.Click += new System.EventHandler(this.button5_Click);
             this.页边距设置ToolStripMenuItem.Name = "页边距设置ToolStripMenuItem";
+            this.页边距设置ToolStripMenuItem.Click += new System.EventHandler(this.页边距设置ToolStripMenuItem_Click);
             //
             // groupBox1
             //
@@ -223,6 +228,7 @@ namespace zentador
             this.button4.UseVisualStyleBackColor = true;
             this.button5.Name = "button5";
             this.button5.UseVisualStyleBackColor = true;
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             //
             // textBox3
             //
@@ -327,15 +333,26 @@ namespace zentador
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Click += new System.EventHandler(this.button3_Click);
             //
+            // printDocument1
+            //
+            this.printDocument1.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.printDocument1_PrintPage);
+            //
             // printPreviewDialog1
             //
             this.printPreviewDialog1.Document = this.printDocument1;
             this.printPreviewDialog1.Name = "printPreviewDialog1";
             //
+            // tChart1: not shown; its size is the size of the printed trace picture
+            //
+            this.tChart1.Name = "tChart1";
+            this.tChart1.Size = new System.Drawing.Size(330, 200);
+            this.tChart1.Visible = false;
+            //
             // Form3
             //
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1362, 742);
+            this.Controls.Add(this.tChart1);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Controls.Add(this.textBox3);
             this.Controls.Add(this.panel1);
@@ -418,5 +435,6 @@ namespace zentador
         private System.Windows.Forms.Button button3;
         private System.Drawing.Printing.PrintDocument printDocument1;
         private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
+        private System.Windows.Forms.Panel tChart1;
     }
 }

@@ -19,6 +19,14 @@ namespace zentador
         private int leftMargins;
         // Set while the window's own preview is drawn: the preview shows one page.
         private bool yulan_1;
+        // The trace being printed and its event rows.
+        private Fiber.SorData sorData = new Fiber.SorData();
+        private DataTable table1 = new DataTable();
+        // Print state, kept across PrintPage calls: files and traces a page, pages, and the next
+        // file and fiber number.
+        private int file_need_print_num, one_page_print_num, page_need_print_num, page_printed_num, file_printed_num, guangxianxinhao;
+        // The parts of a trace's report: header, trace picture, measurement conditions, events.
+        private bool part_1, part_2, part_3, part_4;
 
         public Form3()
         {
