@@ -8,6 +8,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SorInternal;
 using System.Collections; //comparer
+using System.Collections.Generic;
 using System.Data; //Table
 using System.Text;  //Encoding
 using System.Linq;
@@ -299,9 +300,66 @@ namespace zentador
         /// <summary>
         /// The SOR time, seconds since 1970-01-01 UTC as decimal text, as local time.
         /// </summary>
-        private static DateTime IntToTime(string seconds)
+        internal static DateTime IntToTime(string seconds)
         {
             return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(long.Parse(seconds)).ToLocalTime();
+        }
+
+        // "Excel": the report as an .xls workbook, a sheet per selected trace.
+        private void button4_Click(object sender, EventArgs e)
+        {
+            string fullname;
+            using (SaveFileDialog save = new SaveFileDialog())
+            {
+                save.Filter = "Excel (*.xls)|*.xls";
+                save.DefaultExt = "xls";
+                if (save.ShowDialog(this) != DialogResult.OK)
+                    return;
+                fullname = save.FileName;
+            }
+            // Traces a page and the first fiber number, as the print takes them.
+            int perPage = 4;
+            if (radioButton1.Checked) perPage = 1;
+            if (radioButton2.Checked) perPage = 2;
+            if (radioButton3.Checked) perPage = 4;
+            if (radioButton4.Checked) perPage = 6;
+            int fiber;
+            int.TryParse(this.textBox9.Text, out fiber);
+            if (fiber == 0)
+                fiber = 1;
+
+            // Each trace's picture goes to the picture folder as pic<i>.Png.
+            string pics = Path.Combine(Path.GetTempPath(), "zentador_pics");
+            Directory.CreateDirectory(pics);
+            pics = Path.Combine(pics, "pic");
+            List<Fiber.SorData> traces = new List<Fiber.SorData>();
+            for (int i = 0; i < this.listView2.Items.Count; i++)
+            {
+                openfile(this.listView2.Items[i].ToolTipText);
+                Fiber.SorData trace = sorData.Copy();
+                trace.UITable = sorData.UITable.Copy();
+                traces.Add(trace);
+                if (trace.sorDeliver.ad.sorVersion >= 205)
+                {
+                    if (BiaoTi.hasCursor == true)
+                    {
+                        Curve._mark_a = (float)trace.sorDeliver.DistanceArray[trace.sorDeliver.ad.markAIndex];
+                        Curve._mark_b = (float)trace.sorDeliver.DistanceArray[trace.sorDeliver.ad.markBIndex];
+                    }
+                }
+                else
+                {
+                    Curve._mark_a = 0;
+                    Curve._mark_b = 0;
+                }
+                System.Drawing.PointF[] points = new System.Drawing.PointF[trace.sorDeliver.dBArray.Length];
+                for (int j = 0; j < points.Length; j++)
+                    points[j] = new System.Drawing.PointF((float)trace.sorDeliver.DistanceArray[j], (float)trace.sorDeliver.dBArray[j]);
+                new Curve(points, 800, 600).CurveImage.Save(pics + i + ".Png", ImageFormat.Png);
+            }
+            new npoi_print_excel(fullname, this.textBox1.Text, this.dateTimePicker1.Text, this.textBox2.Text, this.textBox4.Text,
+                this.textBox5.Text, this.textBox6.Text, this.textBox8.Text, perPage, this.checkBox1.Checked, this.checkBox3.Checked,
+                this.checkBox2.Checked, pics, npoi_print_excel.pics_type.PNG, traces, fiber).excel_print();
         }
 
         // "print": every page to the printer.

@@ -1,7 +1,5 @@
 using NPOI.HSSF.UserModel;
 using System;
-using System.Windows;
-using System.Windows.Controls;
 using System.IO;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;

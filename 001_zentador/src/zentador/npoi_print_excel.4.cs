@@ -44,7 +44,7 @@ namespace zentador
                     }
                     // Only the title row's height is set in this layout. The nine data rows keep
                     // whatever height the sheet already gives them.
-                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = 1.1f*font_biaoti_2.FontHeightInPoints;
+                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = (float)(1.1f*font_biaoti_2.FontHeightInPoints);
                     // CellRangeAddress takes first row, last row, first column and last column,
                     // all zero-based and inclusive. With lie_start at 0 this title spans columns K
                     // to M.
@@ -163,7 +163,7 @@ namespace zentador
                     {
                         // This height is replaced a few lines below by the title-font height. The
                         // title row therefore ends up sized from font_biaoti_2, not font_data.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints*1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints*1.1f);
                         // Thirteen cells, columns 0 to 12 counted from lie_start, get the title
                         // style. Both title merges then draw their borders across the full width.
                         for (int i = 0; i <= 12; i++)
@@ -182,11 +182,11 @@ namespace zentador
                         // This comes after the data-font height above, so it is the height the
                         // title row keeps. With a 14-point title font the row is 1.1 × 14 = 15.4
                         // points tall.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
 
                         // Data rows are 1.1 times the data font. A 10-point font gives an 11-point
                         // row.
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -212,7 +212,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(10+lie_start).SetCellValue(p3_GB_juli_);
 
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -232,7 +232,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(8+lie_start).SetCellValue("衰减：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(10+lie_start).SetCellValue(p3_GB_sj_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -252,7 +252,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(8+lie_start).SetCellValue("衰减率：");
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(10+lie_start).SetCellValue(p3_GB_sjl_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -269,7 +269,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start+4).SetCellValue("结束门限：");
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start+6).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -286,21 +286,21 @@ namespace zentador
                     else
                     {
                         // This height is replaced by the title-font height a few lines down.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
                         }
                         // This later assignment is the one kept, so the title row follows
                         // font_biaoti_2.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
                         // With no cursor group, the title merges all thirteen columns, A:M when
                         // lie_start is 0.
                         sheet_pic.AddMergedRegion(new CellRangeAddress(hang_part3, hang_part3, 0 + lie_start, 12 + lie_start));
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("测量条件");
 
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -318,7 +318,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(7+lie_start).SetCellValue("平均时间：");
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(9+lie_start).SetCellValue(p3_average_time_);
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -334,7 +334,7 @@ namespace zentador
                         // width on the left.
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(9+lie_start).SetCellValue(p3_back_c_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -349,7 +349,7 @@ namespace zentador
                         // The reflection threshold shares row 3 with the distance range.
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(9+lie_start).SetCellValue(p3_rt_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -364,7 +364,7 @@ namespace zentador
                         // The end threshold shares row 4 with the index.
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(9+lie_start).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -392,7 +392,7 @@ namespace zentador
                     }
                     // The title row is sized from font_biaoti_2, as in the other branches. The
                     // data rows keep the height the sheet already gives them.
-                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = 1.1f*font_biaoti_2.FontHeightInPoints;
+                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = (float)(1.1f*font_biaoti_2.FontHeightInPoints);
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang, tu_start_hang, 10 + lie_start, 12 + lie_start));
                     sheet_pic.GetRow(tu_start_hang).GetCell(10 + lie_start).SetCellValue("Measurement Condition");
 
@@ -487,7 +487,7 @@ namespace zentador
                     {
                         // This height is replaced by the title-font height after the title text is
                         // written.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
@@ -499,9 +499,9 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("Measurement Condition");
                         sheet_pic.GetRow(hang_part3).GetCell(8 + lie_start).SetCellValue("Marker");
                         // This is the height the title row keeps, 1.1 times the title font.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -523,7 +523,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(10 + lie_start).SetCellValue(p3_GB_juli_);
 
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -542,7 +542,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(8 + lie_start).SetCellValue("Loss：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(10 + lie_start).SetCellValue(p3_GB_sj_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -562,7 +562,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(8 + lie_start).SetCellValue("Slope：");
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(10 + lie_start).SetCellValue(p3_GB_sjl_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -578,7 +578,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start + 4).SetCellValue("Fiber End：");
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start + 6).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -595,19 +595,19 @@ namespace zentador
                     {
                         // English layout without cursor readings. It uses the same six rows and
                         // the two-pair split as the Chinese branch.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
                         }
                         // This overrides the data-font height set at the top of this block.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
                         // The title spans all thirteen columns from lie_start.
                         sheet_pic.AddMergedRegion(new CellRangeAddress(hang_part3, hang_part3, 0 + lie_start, 12 + lie_start));
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("Measurement Condition:");
 
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -623,7 +623,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(7 + lie_start).SetCellValue("Average：");
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(9 + lie_start).SetCellValue(p3_average_time_);
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -637,7 +637,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(7 + lie_start).SetCellValue("Backscatter：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(9 + lie_start).SetCellValue(p3_back_c_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -651,7 +651,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(7 + lie_start).SetCellValue("Reflectance：");
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(9 + lie_start).SetCellValue(p3_rt_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -666,7 +666,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(9 + lie_start).SetCellValue(p3_end_t_);
 
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -691,7 +691,7 @@ namespace zentador
                     {
                         sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10).CellStyle = style_biaoti_2;
                     }
-                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = 1.1f*font_biaoti_2.FontHeightInPoints;
+                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = (float)(1.1f*font_biaoti_2.FontHeightInPoints);
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang, tu_start_hang, 10 + lie_start, 12 + lie_start));
                     sheet_pic.GetRow(tu_start_hang).GetCell(10 + lie_start).SetCellValue("условия измерения");
 
@@ -790,7 +790,7 @@ namespace zentador
                     {
                         // This height is replaced by the title-font height after the titles are
                         // written.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
@@ -801,9 +801,9 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("условия измерения");
                         sheet_pic.GetRow(hang_part3).GetCell(8 + lie_start).SetCellValue("курсор информации");
                         // This is the height that stays for the title row.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -824,7 +824,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(10 + lie_start).SetCellValue(p3_GB_juli_);
 
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -844,7 +844,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(8 + lie_start).SetCellValue("затухания：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(10 + lie_start).SetCellValue(p3_GB_sj_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -864,7 +864,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(8 + lie_start).SetCellValue("коэффициент затухания：");
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(10 + lie_start).SetCellValue(p3_GB_sjl_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -879,7 +879,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start + 4).SetCellValue("конец порог：");
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start + 6).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -895,18 +895,18 @@ namespace zentador
                     {
                         // Russian layout without cursor readings. The title spans 0–12 and the
                         // data rows use the 0–1 / 2–6 / 7–8 / 9–12 split.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
                         }
                         // This later height assignment is the one kept for the title row.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
                         sheet_pic.AddMergedRegion(new CellRangeAddress(hang_part3, hang_part3, 0 + lie_start, 12 + lie_start));
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("условия измерения:");
 
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -921,7 +921,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(7 + lie_start).SetCellValue("среднее время：");
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(9 + lie_start).SetCellValue(p3_average_time_);
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -935,7 +935,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(7 + lie_start).SetCellValue("коэффициент обратно в порошок：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(9 + lie_start).SetCellValue(p3_back_c_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -949,7 +949,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(7 + lie_start).SetCellValue("отражение порог：");
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(9 + lie_start).SetCellValue(p3_rt_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -963,7 +963,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(7 + lie_start).SetCellValue("конец порог：");
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(9 + lie_start).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -991,7 +991,7 @@ namespace zentador
                     }
                     // The title row height is 1.1 times the title font. A 12-point font gives 13.2
                     // points.
-                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = 1.1f*font_biaoti_2.FontHeightInPoints;
+                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = (float)(1.1f*font_biaoti_2.FontHeightInPoints);
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang, tu_start_hang, 10 + lie_start, 12 + lie_start));
                     sheet_pic.GetRow(tu_start_hang).GetCell(10 + lie_start).SetCellValue("量測條件");
 
@@ -1084,7 +1084,7 @@ namespace zentador
                     {
                         // This height is overwritten by the title-font height after the titles are
                         // set.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
@@ -1094,9 +1094,9 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("量測條件");
                         sheet_pic.GetRow(hang_part3).GetCell(8 + lie_start).SetCellValue("光標資訊");
                         // This is the height that stays for the title row.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1118,7 +1118,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(10+lie_start).SetCellValue(p3_GB_juli_);
 
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1136,7 +1136,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(8+lie_start).SetCellValue("衰減：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(10+lie_start).SetCellValue(p3_GB_sj_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1155,7 +1155,7 @@ namespace zentador
                         // The last cursor reading goes on row 3.
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(10+lie_start).SetCellValue(p3_GB_sjl_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1170,7 +1170,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start+4).SetCellValue("結束門限：");
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start+6).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1186,18 +1186,18 @@ namespace zentador
                     {
                         // Traditional Chinese layout without cursor readings, with the same merges
                         // as the other non-cursor layouts.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
                         }
                         // This later assignment sets the title row's final height.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
                         sheet_pic.AddMergedRegion(new CellRangeAddress(hang_part3, hang_part3, 0 + lie_start, 12 + lie_start));
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("量測條件:");
 
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1212,7 +1212,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(7+lie_start).SetCellValue("平均時間：");
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(9+lie_start).SetCellValue(p3_average_time_);
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1226,7 +1226,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(7+lie_start).SetCellValue("回散係數：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(9+lie_start).SetCellValue(p3_back_c_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1240,7 +1240,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(7+lie_start).SetCellValue("反射門限：");
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(9+lie_start).SetCellValue(p3_rt_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1254,7 +1254,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(7+lie_start).SetCellValue("結束門限：");
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(9+lie_start).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1282,7 +1282,7 @@ namespace zentador
                     }
                     // Title row height is 1.1 times font_biaoti_2. The data rows are not resized
                     // here.
-                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = 1.1f*font_biaoti_2.FontHeightInPoints;
+                    sheet_pic.GetRow(tu_start_hang).HeightInPoints = (float)(1.1f*font_biaoti_2.FontHeightInPoints);
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang, tu_start_hang, 10 + lie_start, 12 + lie_start));
                     sheet_pic.GetRow(tu_start_hang).GetCell(10 + lie_start).SetCellValue("Condições da Medição");
 
@@ -1377,7 +1377,7 @@ namespace zentador
                     {
                         // This height is replaced by the title-font height after the titles are
                         // written.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
@@ -1389,9 +1389,9 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("Condições da Medição");
                         sheet_pic.GetRow(hang_part3).GetCell(8 + lie_start).SetCellValue("Marcador");
                         // This is the title row height that stays.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1412,7 +1412,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(10 + lie_start).SetCellValue(p3_GB_juli_);
 
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1430,7 +1430,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(8 + lie_start).SetCellValue("Perda：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(10 + lie_start).SetCellValue(p3_GB_sj_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1449,7 +1449,7 @@ namespace zentador
                         // The cursor value on row 3 is p3_GB_sjl_. This is the last cursor row.
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(10 + lie_start).SetCellValue(p3_GB_sjl_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1464,7 +1464,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start + 4).SetCellValue("Fim de Fibra：");
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(lie_start + 6).SetCellValue(p3_end_t_);
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1480,19 +1480,19 @@ namespace zentador
                     {
                         // Portuguese layout without cursor readings, with the same six rows and
                         // merges as the other non-cursor layouts.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3).CreateCell(i + lie_start).CellStyle = style_biaoti_2;
                         }
                         // This overrides the data-font height set above, so the title follows
                         // font_biaoti_2.
-                        sheet_pic.GetRow(hang_part3).HeightInPoints = 1.1f * font_biaoti_2.FontHeightInPoints;
+                        sheet_pic.GetRow(hang_part3).HeightInPoints = (float)(1.1f * font_biaoti_2.FontHeightInPoints);
                         sheet_pic.AddMergedRegion(new CellRangeAddress(hang_part3, hang_part3, 0 + lie_start, 12 + lie_start));
                         sheet_pic.GetRow(hang_part3).GetCell(0 + lie_start).SetCellValue("Condições da Medição:");
 
 
-                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 1).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 1).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1507,7 +1507,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(7 + lie_start).SetCellValue("Média：");
                         sheet_pic.GetRow(hang_part3 + 1).GetCell(9 + lie_start).SetCellValue(p3_average_time_);
 
-                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 2).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 2).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1521,7 +1521,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(7 + lie_start).SetCellValue("Retroespelhamento：");
                         sheet_pic.GetRow(hang_part3 + 2).GetCell(9 + lie_start).SetCellValue(p3_back_c_);
 
-                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 3).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 3).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1535,7 +1535,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(7 + lie_start).SetCellValue("Reflectância：");
                         sheet_pic.GetRow(hang_part3 + 3).GetCell(9 + lie_start).SetCellValue(p3_rt_);
 
-                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 4).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 4).CreateCell(i + lie_start).CellStyle = style_data_shi;
@@ -1550,7 +1550,7 @@ namespace zentador
                         sheet_pic.GetRow(hang_part3 + 4).GetCell(9 + lie_start).SetCellValue(p3_end_t_);
 
 
-                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = font_data.FontHeightInPoints * 1.1f;
+                        sheet_pic.GetRow(hang_part3 + 5).HeightInPoints = (float)(font_data.FontHeightInPoints * 1.1f);
                         for (int i = 0; i <= 12; i++)
                         {
                             sheet_pic.GetRow(hang_part3 + 5).CreateCell(i + lie_start).CellStyle = style_data_shi;

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using SorInternal;
 using NPOI;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -34,21 +37,21 @@ namespace zentador
         private int hang_part3=40;
         private int hang_part4=48;
 
-        private NPOI.SS.UserModel.Sheet sheet_pic;
+        private NPOI.SS.UserModel.ISheet sheet_pic;
 
         private NPOI.HSSF.UserModel.HSSFClientAnchor anchor_pic;
 
         //First Font set_file
-        private NPOI.SS.UserModel.Font font_biaoti;
-        private NPOI.SS.UserModel.CellStyle style_biaoti;
+        private NPOI.SS.UserModel.IFont font_biaoti;
+        private NPOI.SS.UserModel.ICellStyle style_biaoti;
 
-        private NPOI.SS.UserModel.Font font_biaoti_2;
-        private NPOI.SS.UserModel.CellStyle style_biaoti_2;
+        private NPOI.SS.UserModel.IFont font_biaoti_2;
+        private NPOI.SS.UserModel.ICellStyle style_biaoti_2;
 
-        private NPOI.SS.UserModel.Font font_data;
-        private NPOI.SS.UserModel.CellStyle style_data;
-        private NPOI.SS.UserModel.Font font_data_shi;
-        private NPOI.SS.UserModel.CellStyle style_data_shi;
+        private NPOI.SS.UserModel.IFont font_data;
+        private NPOI.SS.UserModel.ICellStyle style_data;
+        private NPOI.SS.UserModel.IFont font_data_shi;
+        private NPOI.SS.UserModel.ICellStyle style_data_shi;
 
         private int pics_num_;
         //此处为第一部分
@@ -80,7 +83,10 @@ namespace zentador
         public enum pics_type
         {
             hand_pic,
-            machine_pic
+            machine_pic,
+            BMP,
+            JPEG,
+            PNG
         }
         /// <summary>
         /// Chooses between a hand-drawn picture and a machine-generated one for the trace image.
@@ -155,11 +161,11 @@ namespace zentador
             // it for the supported layouts.
             font_biaoti.FontHeightInPoints = 20;
             style_biaoti = hssfworkbook.CreateCellStyle();
-            style_biaoti.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
-            style_biaoti.BorderBottom = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_biaoti.BorderLeft = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_biaoti.BorderRight = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_biaoti.BorderTop = NPOI.SS.UserModel.CellBorderType.THIN;
+            style_biaoti.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
+            style_biaoti.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_biaoti.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_biaoti.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_biaoti.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             style_biaoti.SetFont(font_biaoti);
 
             font_biaoti_2 = hssfworkbook.CreateFont();
@@ -186,11 +192,11 @@ namespace zentador
             
             font_biaoti_2.FontHeightInPoints = 10;
             style_biaoti_2 = hssfworkbook.CreateCellStyle();
-            style_biaoti_2.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
-            style_biaoti_2.BorderBottom = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_biaoti_2.BorderLeft = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_biaoti_2.BorderRight = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_biaoti_2.BorderTop = NPOI.SS.UserModel.CellBorderType.THIN;
+            style_biaoti_2.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
+            style_biaoti_2.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_biaoti_2.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_biaoti_2.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_biaoti_2.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             style_biaoti_2.SetFont(font_biaoti_2);
 
             font_data = hssfworkbook.CreateFont();
@@ -219,10 +225,10 @@ namespace zentador
             // Data cells have borders but no alignment set, so they take the workbook default;
             // style_data_shi below is the centred variant.
             style_data = hssfworkbook.CreateCellStyle();
-            style_data.BorderBottom = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_data.BorderLeft = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_data.BorderRight = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_data.BorderTop = NPOI.SS.UserModel.CellBorderType.THIN;
+            style_data.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_data.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_data.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_data.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             style_data.SetFont(font_data);
 
             font_data_shi = hssfworkbook.CreateFont();
@@ -249,14 +255,14 @@ namespace zentador
             
             font_data_shi.FontHeightInPoints = 12;
             style_data_shi = hssfworkbook.CreateCellStyle();
-            style_data_shi.BorderBottom = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_data_shi.BorderLeft = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_data_shi.BorderRight = NPOI.SS.UserModel.CellBorderType.THIN;
-            style_data_shi.BorderTop = NPOI.SS.UserModel.CellBorderType.THIN;
+            style_data_shi.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_data_shi.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_data_shi.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+            style_data_shi.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
             style_data_shi.SetFont(font_data_shi);
             // Alignment is set after SetFont; the order does not matter, since a cell style holds
             // both independently.
-            style_data_shi.Alignment = NPOI.SS.UserModel.HorizontalAlignment.CENTER;
+            style_data_shi.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
 
             // These sizes override the heights set above, so only the defaults survive when
             // one_p_num_ is not 1, 2, 4 or 6; lie_width_ then keeps whatever value it already had.
@@ -324,6 +330,7 @@ namespace zentador
                 // workbook refuses duplicate sheet names, so a second run on the same workbook
                 // would fail here.
                 sheet_pic = hssfworkbook.CreateSheet("Sheet_pic" + i);
+                set_sheet(i);
 
                 //此处开始打印表头第一部分
                 if (part1_print_ == true)
@@ -359,6 +366,88 @@ namespace zentador
         }
 
         string fullname_;
+
+        private HSSFWorkbook hssfworkbook = new HSSFWorkbook();
+        // The traces, one a sheet, with their event rows in UITable; the first one's fiber number.
+        private List<Fiber.SorData> traces_;
+        private int fiber_start_;
+        // The event rows print_part4 writes for the sheet being written.
+        private DataTable p4_rows_;
+
+        /// <summary>
+        /// Takes the output file, the report header, the traces a page and the parts to write, the
+        /// path prefix and type of the trace pictures (one a trace, numbered from 0), the traces
+        /// and the first trace's fiber number.
+        /// </summary>
+        public npoi_print_excel(string fullname, string project_name, string date, string test_position, string pro_operator,
+            string fiber_sort, string fiber_name, string fiber_type, int one_p_num, bool part2_print, bool part3_print, bool part4_print,
+            string pics_got_path, pics_type tu_type, List<Fiber.SorData> traces, int fiber_start)
+        {
+            fullname_ = fullname;
+            project_name_ = project_name;
+            date_ = date;
+            test_position_ = test_position;
+            pro_operator_ = pro_operator;
+            fiber_sort_ = fiber_sort;
+            fiber_name_ = fiber_name;
+            fiber_type_ = fiber_type;
+            one_p_num_ = one_p_num;
+            part2_print_ = part2_print;
+            part3_print_ = part3_print;
+            part4_print_ = part4_print;
+            pics_got_path_ = pics_got_path;
+            tu_type_ = tu_type;
+            traces_ = traces;
+            file_num_ = pics_num_ = traces.Count;
+            fiber_start_ = fiber_start;
+        }
+
+        /// <summary>
+        /// Sets sheet i's trace fields and positions, and makes the rows and the drawing the parts
+        /// write into: six header rows (two after the first sheet), the picture below them to
+        /// hang_part3, the conditions at hang_part3 and the events at hang_part4.
+        /// </summary>
+        private void set_sheet(int i)
+        {
+            Fiber.SorData trace = traces_[i];
+            SorDeliver sor = trace.sorDeliver;
+            p1_first_ = i == 0;
+            hang_start = 0;
+            lie_start = 0;
+            tu_start_hang = hang_start + 7;
+            tu_end_hang = hang_part3 - 1;
+            tu_start_lie = lie_start;
+            tu_end_lie = lie_start + 13;
+            p4_rows_ = trace.UITable;
+            for (int r = 0; r <= hang_part4 + 2 + p4_rows_.Rows.Count; r++)
+                sheet_pic.CreateRow(r);
+            patriarch_pic = (HSSFPatriarch)sheet_pic.CreateDrawingPatriarch();
+
+            file_name_ = trace.FileName;
+            fiber_num_ = (fiber_start_ + i).ToString();
+            Sor_Date_Time = Form3.IntToTime(sor.sr.iSORTime.ToString());
+            // The measurement conditions as the printed report gives them.
+            p3_wave_width_ = sor.sr.iWL + " nm";
+            p3_average_time_ = sor.sr.iAT + " s";
+            p3_pulse_width_ = sor.sr.iPW + " ns";
+            p3_back_c_ = (-sor.sr.fBC).ToString();
+            p3_area_distance_ = sor.sr.iRD + " m";
+            p3_rt_ = (-sor.sr.fRT) + " dB";
+            p3_gi_ = sor.sr.fIOR.ToString();
+            p3_end_t_ = sor.sr.fET + " dB";
+            p3_lt_ = sor.sr.fLT + " dB";
+            // The cursor readings, which files from version 205 carry.
+            guangbiao_ = sor.ad.sorVersion >= 205;
+            if (guangbiao_)
+            {
+                double a = sor.DistanceArray[sor.ad.markAIndex], b = sor.DistanceArray[sor.ad.markBIndex];
+                double a1 = sor.dBArray[sor.ad.markAIndex], b1 = sor.dBArray[sor.ad.markBIndex];
+                double rate = Math.Abs((b1 - a1) / (b - a));
+                p3_GB_juli_ = Form3.ToFixed(Math.Abs(b - a), 3) + " km";
+                p3_GB_sj_ = Form3.ToFixed(Math.Abs(b1 - a1), 3) + " dB";
+                p3_GB_sjl_ = rate > 0 && rate < 100 ? Form3.ToFixed(rate, 4) + " dB/km" : "-.--";
+            }
+        }
 
     }//大结束
 }
