@@ -25,16 +25,11 @@ namespace zentador.Tests
                 w.Get<CheckBox>("checkBox3").Checked = conditions;
                 w.Select(dir.Path);
                 string path = Path.Combine(dir.Path, "report.xls");
-                var answer = new Timer { Interval = 300 };
-                answer.Tick += (s, e) =>
+                Window.Answer<Form>(box =>
                 {
-                    Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.AcceptButton != null);
-                    if (box == null) return;
-                    answer.Stop();
                     box.Controls.OfType<ComboBox>().Single(c => c.Text == "").Text = path;
                     box.AcceptButton.PerformClick();
-                };
-                answer.Start();
+                });
                 w.Click("button4");
                 using (var file = File.OpenRead(path))
                     return new HSSFWorkbook(file);

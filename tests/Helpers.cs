@@ -207,6 +207,22 @@ namespace zentador.Tests
             Click("button11");
         }
 
+        /// <summary>
+        /// Answers the next dialog of the given type once it is open.
+        /// </summary>
+        public static void Answer<T>(Action<T> act) where T : Form
+        {
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                T box = Application.OpenForms.OfType<T>().LastOrDefault(f => f.AcceptButton != null || f is PrintPreviewDialog);
+                if (box == null) return;
+                timer.Stop();
+                act(box);
+            };
+            timer.Start();
+        }
+
         public void Dispose()
         {
             Form.Close();

@@ -113,28 +113,12 @@ namespace zentador.Tests
             }
         }
 
-        /// <summary>
-        /// Answers the next dialog of the given type once it is open.
-        /// </summary>
-        static void Answer<T>(Action<T> act) where T : Form
-        {
-            var timer = new Timer { Interval = 300 };
-            timer.Tick += (s, e) =>
-            {
-                T box = Application.OpenForms.OfType<T>().LastOrDefault(f => f.AcceptButton != null || f is PrintPreviewDialog);
-                if (box == null) return;
-                timer.Stop();
-                act(box);
-            };
-            timer.Start();
-        }
-
         [Fact]
         public void LeftMarginIsAskedAndKept()
         {
             using (var w = new Window())
             {
-                Answer<Form>(box =>
+                Window.Answer<Form>(box =>
                 {
                     box.Controls.OfType<TextBox>().Single().Text = "40";
                     box.AcceptButton.PerformClick();
@@ -154,7 +138,7 @@ namespace zentador.Tests
         {
             using (var w = new Window())
             {
-                Answer<Form>(box =>
+                Window.Answer<Form>(box =>
                 {
                     box.Controls.Find("radio_landscape", true).OfType<RadioButton>().Single().Checked = true;
                     box.AcceptButton.PerformClick();
@@ -173,7 +157,7 @@ namespace zentador.Tests
                 w.Get<RadioButton>("radioButton1").Checked = true;
                 w.Select(dir.Path);
                 int lastPage = -1;
-                Answer<PrintPreviewDialog>(box =>
+                Window.Answer<PrintPreviewDialog>(box =>
                 {
                     box.PrintPreviewControl.StartPage = 99;
                     lastPage = box.PrintPreviewControl.StartPage;
