@@ -163,6 +163,11 @@ namespace zentador.Tests
             Application.DoEvents();
         }
 
+        public Window(Form3 form)
+        {
+            Form = form;
+        }
+
         public T Get<T>(string name)
         {
             return (T)typeof(Form3).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
@@ -208,19 +213,21 @@ namespace zentador.Tests
         }
 
         /// <summary>
-        /// Answers the next dialog of the given type once it is open.
+        /// Answers the next dialog of the given type once it is open, or every one until the
+        /// timer is disposed.
         /// </summary>
-        public static void Answer<T>(Action<T> act) where T : Form
+        public static Timer Answer<T>(Action<T> act, bool every = false) where T : Form
         {
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, e) =>
             {
                 T box = Application.OpenForms.OfType<T>().LastOrDefault(f => f.AcceptButton != null || f is PrintPreviewDialog);
                 if (box == null) return;
-                timer.Stop();
+                timer.Enabled = every;
                 act(box);
             };
             timer.Start();
+            return timer;
         }
 
         public void Dispose()

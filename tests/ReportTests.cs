@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -113,24 +116,56 @@ namespace zentador.Tests
             }
         }
 
-        [Fact]
-        public void LeftMarginIsAskedAndKept()
+        /// <summary>
+        /// Starts zentador.exe as its own program, in a new domain of this process, sets the left
+        /// margin through the menu when one is given, closes the window and answers its margin.
+        /// </summary>
+        static int RunProgram(string margin)
         {
-            using (var w = new Window())
+            string exe = typeof(Form3).Assembly.Location;
+            AppDomain program = AppDomain.CreateDomain("zentador", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe), ConfigurationFile = exe + ".config" });
+            try
+            {
+                program.SetData("margin", margin);
+                program.DoCallBack(WaitForTheWindow);
+                program.ExecuteAssembly(exe, new[] { "0" });
+                return (int)program.GetData("kept");
+            }
+            finally
+            {
+                AppDomain.Unload(program);
+            }
+        }
+
+        static void WaitForTheWindow()
+        {
+            Application.Idle += SetTheMargin;
+        }
+
+        static void SetTheMargin(object sender, EventArgs e)
+        {
+            Application.Idle -= SetTheMargin;
+            var w = new Window(Application.OpenForms.OfType<Form3>().Single());
+            string margin = (string)AppDomain.CurrentDomain.GetData("margin");
+            if (margin != null)
             {
                 Window.Answer<Form>(box =>
                 {
-                    box.Controls.OfType<TextBox>().Single().Text = "40";
+                    box.Controls.OfType<TextBox>().Single().Text = margin;
                     box.AcceptButton.PerformClick();
                 });
                 w.Get<ToolStripMenuItem>("页边距设置ToolStripMenuItem").PerformClick();
-
-                Assert.Equal(40, w.Get<int>("leftMargins"));
-                Fiber.Properties.Settings.Default.Reload();
-                Assert.Equal("40", Fiber.Properties.Settings.Default.leftMargins);
-                Fiber.Properties.Settings.Default.leftMargins = "0";
-                Fiber.Properties.Settings.Default.Save();
             }
+            AppDomain.CurrentDomain.SetData("kept", w.Get<int>("leftMargins"));
+            w.Form.Close();
+        }
+
+        [Fact]
+        public void LeftMarginIsAskedAndKeptForTheNextStart()
+        {
+            int margin = 100 + Environment.TickCount % 100;
+            Assert.Equal(margin, RunProgram(margin.ToString()));
+            Assert.Equal(margin, RunProgram(null));
         }
 
         [Fact]
@@ -165,6 +200,89 @@ namespace zentador.Tests
                 });
                 w.Get<ToolStripMenuItem>("打印预览ToolStripMenuItem").PerformClick();
                 Assert.Equal(2, lastPage);
+            }
+        }
+
+        [Fact]
+        public void ARefusedFileIsNamedOnceAndLeftOut()
+        {
+            using (var dir = Traces(2))
+            using (var w = new Window())
+            {
+                new SorFile { Version = 150 }.Save(dir.Path, "old.sor");
+                var refused = new List<string>();
+                Action<Form> answer = box =>
+                {
+                    refused.Add(box.Text + ": " + typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm")
+                        .GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.AcceptButton.PerformClick();
+                };
+                w.Get<RadioButton>("radioButton1").Checked = true;
+                using (Window.Answer(answer, true))
+                    w.Select(dir.Path);
+                ListView files = w.Get<ListView>("listView1");
+                files.SelectedItems.Clear();
+                files.Items.Cast<ListViewItem>().Single(i => i.Text == "old.sor").Selected = true;
+                using (Window.Answer(answer, true))
+                    w.Call("listView1_DoubleClick", w.Form, EventArgs.Empty);
+
+                Assert.Equal(new[] { "old.sor: version error", "old.sor: version error" }, refused);
+                Assert.Equal(new[] { "trace0.sor", "trace1.sor" }, w.Get<ListView>("listView2").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+                Assert.Equal(2, Print(w));
+            }
+        }
+
+        [Fact]
+        public void AnEmptySelectionPrintsPreviewsAndExportsNothing()
+        {
+            using (var w = new Window())
+            {
+                Assert.Equal(0, Print(w));
+                bool asked = false;
+                using (Window.Answer<Form>(box => { asked = true; box.Close(); }))
+                {
+                    w.Get<ToolStripMenuItem>("打印预览ToolStripMenuItem").PerformClick();
+                    w.Click("button4");
+                }
+                Assert.False(asked);
+            }
+        }
+
+        [Fact]
+        public void TheWindowsPreviewRedrawsAfterThePreviewDialog()
+        {
+            using (var dir = Traces(3))
+            using (var w = new Window())
+            {
+                w.Select(dir.Path);
+                using (Window.Answer<PrintPreviewDialog>(box => box.Close()))
+                    w.Get<ToolStripMenuItem>("打印预览ToolStripMenuItem").PerformClick();
+                bool failed = false;
+                using (Window.Answer<Form>(box => { failed = true; box.AcceptButton.PerformClick(); }))
+                {
+                    w.Get<RadioButton>("radioButton2").Checked = true;
+                    w.Get<PrintPreviewControl>("printPreviewControl1").Refresh();
+                    Application.DoEvents();
+                }
+                Assert.False(failed);
+            }
+        }
+
+        [Fact]
+        public void LayoutButtonsFourAndSixRedrawThePreview()
+        {
+            using (var dir = Traces(3))
+            using (var w = new Window())
+            {
+                w.Select(dir.Path);
+                foreach (string perPage in new[] { "radioButton4", "radioButton3" })
+                {
+                    RadioButton button = w.Get<RadioButton>(perPage);
+                    button.Checked = true;
+                    w.Get<PrintPreviewControl>("printPreviewControl1").Refresh();
+                    Application.DoEvents();
+                    Assert.Equal(int.Parse(button.Text), w.Get<int>("one_page_print_num"));
+                }
             }
         }
     }

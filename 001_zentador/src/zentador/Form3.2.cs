@@ -208,13 +208,27 @@ namespace zentador
         {
 
             // Copies the file name and its path tooltip, which the report opens, as button1_Click
-            // does.
+            // does; a file that ReadSor refuses is named and left out.
             foreach (int ListIndex in this.listView1.SelectedIndices)
             {
                 ListViewItem ListSeclect = new ListViewItem(this.listView1.Items[ListIndex].Text);
                 ListSeclect.ToolTipText = this.listView1.Items[ListIndex].ToolTipText;
-                this.listView2.Items.Add(ListSeclect);
+                if (sorAccepted(ListSeclect.ToolTipText))
+                    this.listView2.Items.Add(ListSeclect);
             }
+        }
+
+        /// <summary>
+        /// Whether SorDeliver.ReadSor takes the file. A refused file is named with ReadSor's
+        /// message here, where it would enter "Selected Files", so the report never opens it.
+        /// </summary>
+        private bool sorAccepted(string path)
+        {
+            string errorMessage = "";
+            if (SorDeliver.ReadSor(path, new Fiber.SorData().sorDeliver, ref errorMessage))
+                return true;
+            MessageBox.Show(errorMessage, Path.GetFileName(path));
+            return false;
         }
 
         private void button11_Click(object sender, EventArgs e)
@@ -235,7 +249,7 @@ namespace zentador
                 // name, so same-named traces from different folders can both be listed.
                 if(this.listView2.Items.Cast<ListViewItem>().Any(i => i.ToolTipText   == this.listView1.Items[ListIndex].ToolTipText .Trim()) == true)
                 {}
-                else
+                else if (sorAccepted(ListSeclect.ToolTipText))
                    this.listView2.Items.Add(ListSeclect);
 
                 this.listView2.ShowItemToolTips = true;
@@ -280,8 +294,9 @@ namespace zentador
             string errorMessage = "";
             sorData.FilePath = path;
             sorData.FileName = Path.GetFileName(path);
-            if (!SorDeliver.ReadSor(path, sorData.sorDeliver, ref errorMessage))
-                MessageBox.Show(errorMessage, sorData.FileName);
+            // Only files that ReadSor takes reach "Selected Files" (sorAccepted); no box opens
+            // here, inside the report's PrintPage.
+            SorDeliver.ReadSor(path, sorData.sorDeliver, ref errorMessage);
             DataTable table = sorData.UITable;
             if (table.Columns.Count == 0)
                 for (int i = 0; i < 7; i++)
@@ -308,6 +323,8 @@ namespace zentador
         // "Excel": the report as an .xls workbook, a sheet per selected trace.
         private void button4_Click(object sender, EventArgs e)
         {
+            if (this.listView2.Items.Count == 0)
+                return;
             string fullname;
             using (SaveFileDialog save = new SaveFileDialog())
             {
@@ -365,10 +382,13 @@ namespace zentador
         // "print": every page to the printer.
         private void button5_Click(object sender, EventArgs e)
         {
-            // Mono's preview leaves its own controller on the document; printing goes to the printer.
-            if (this.printDocument1.PrintController is PrintControllerWithStatusDialog)
-                this.printDocument1.PrintController = new StandardPrintController();
-            this.printDocument1.Print();
+            if (this.listView2.Items.Count != 0)
+            {
+                // Mono's preview leaves its own controller on the document; printing goes to the printer.
+                if (this.printDocument1.PrintController is PrintControllerWithStatusDialog)
+                    this.printDocument1.PrintController = new StandardPrintController();
+                this.printDocument1.Print();
+            }
         }
 
         // "Print Setup"
@@ -384,11 +404,16 @@ namespace zentador
         // "Preview"
         private void 打印预览ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // As in button5_Click: the dialog's preview gets its own controller.
-            if (this.printDocument1.PrintController is PrintControllerWithStatusDialog)
+            if (this.listView2.Items.Count != 0)
+            {
+                // As in button5_Click: the dialog's preview gets its own controller, and the
+                // window's preview gets its own back once the dialog is closed.
+                if (this.printDocument1.PrintController is PrintControllerWithStatusDialog)
+                    this.printDocument1.PrintController = new StandardPrintController();
+                this.printPreviewDialog1.Document = this.printDocument1;
+                this.printPreviewDialog1.ShowDialog(this);
                 this.printDocument1.PrintController = new StandardPrintController();
-            this.printPreviewDialog1.Document = this.printDocument1;
-            this.printPreviewDialog1.ShowDialog(this);
+            }
         }
 
         // "Left margin setting": kept in the settings for the next start; the preview moves by it.

@@ -205,8 +205,10 @@ namespace zentador
             this.radioButton3.Checked = true;
             this.radioButton3.Name = "radioButton3";
             this.radioButton3.Text = "4";
+            this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
             this.radioButton4.Name = "radioButton4";
             this.radioButton4.Text = "6";
+            this.radioButton4.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
             //
             // groupBox23
             //
