@@ -188,6 +188,20 @@ namespace zentador.Tests
         }
 
         [Fact]
+        public void AnalysisUtilTakesThePointsOfTheRangeOf037Km()
+        {
+            using (var dir = new TempFolder())
+            {
+                var util = Analyse(new SorFile { Range = 370, Points = new ushort[5000] }, dir);
+                FixedParams fp = util.Fixed_Parameters(util.GetOTDR_Version());
+                Assert.Equal("0.37", fp.Acquisition_Range_Distance);
+                TraceProcess trace = util.Trace_Process(fp);
+                Assert.Equal(3622, trace.Member_Scale_Number);
+                Assert.Equal(0.37, trace.XVal_Distance[3621], 3);
+            }
+        }
+
+        [Fact]
         public void AnalysisUtilFollowsTheVersionRules()
         {
             using (var dir = new TempFolder())

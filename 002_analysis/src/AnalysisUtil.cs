@@ -564,9 +564,10 @@ namespace analysis
             }
             temValue_Tow = BitConverter.ToString(tem_Two, 0).Replace("-", "");
             int Member_Scale_Number = int.Parse(temValue_Tow, System.Globalization.NumberStyles.HexNumber);
-            if (param.Acquisition_Range_Distance == "370")
+            if (param.Acquisition_Range_Distance == "0.37")
             {
-                Member_Scale_Number = (int)(0.37 / ((double)param.Data_Spacing * 2.0426e-9 * (1.4677 / (double)param.Group_Index_Coverted)));
+                // The points that cover 0.37 km, each as far apart as the distances below.
+                Member_Scale_Number = (int)(0.37 / ((double)param.Data_Spacing * 100000d * 2.0426e-9 * (1.4677 / (double)param.Group_Index_Coverted)));
             }
             // 量度
             int tem_Index_Three = tem_Index_Two + 4;
