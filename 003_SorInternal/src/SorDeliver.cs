@@ -87,9 +87,11 @@ namespace SorInternal
         #region About Reading and writing
         public static bool ReadSor(string path, SorDeliver sorData, ref string errorMessage)
         {
+            System.IntPtr pathPtr = System.IntPtr.Zero;
             try
             {
-                ReadSorFile(System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path), ref sorData.sr, ref sorData.ad, sorData.dBData, sorData.volData);
+                pathPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path);
+                ReadSorFile(pathPtr, ref sorData.sr, ref sorData.ad, sorData.dBData, sorData.volData);
                 // The int version is narrowed to ushort, so only its low 16 bits reach
                 // MapRevisionNo.
                 sorData.sr.MapRevisionNo = (ushort)sorData.ad.sorVersion;
@@ -124,20 +126,32 @@ namespace SorInternal
                 errorMessage = d.ToString();
                 return false;
             }
+            finally
+            {
+                // The native copy of the path is freed once the call is done with it.
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pathPtr);
+            }
             return true;
         }
         public static bool WriteSor(string path, SorDeliver sorData, ref string errorMessage)
         {
+            System.IntPtr pathPtr = System.IntPtr.Zero;
             try
             {
+                pathPtr = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path);
                 // The native writer answers false when the file can't be written.
-                if (!WriteSorFile(System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path), ref sorData.sr, ref sorData.ad, sorData.dBData, sorData.volData))
+                if (!WriteSorFile(pathPtr, ref sorData.sr, ref sorData.ad, sorData.dBData, sorData.volData))
                     return false;
             }
             catch (Exception d)
             {
                 errorMessage = d.ToString();
                 return false;
+            }
+            finally
+            {
+                // The native copy of the path is freed once the call is done with it.
+                System.Runtime.InteropServices.Marshal.FreeHGlobal(pathPtr);
             }
             return true;
         }
