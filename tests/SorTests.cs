@@ -182,6 +182,10 @@ namespace zentador.Tests
             using (var dir = new TempFolder())
             {
                 Assert.False(Analyse(new SorFile { Omit = "LnkParams" }, dir).IsRight);
+                // Another reader that lets others only read, as with a read-only file.
+                string held = new SorFile().Save(dir.Path, "held.sor");
+                using (File.OpenRead(held))
+                    Assert.True(new AnalysisUtil(held).IsRight);
                 var util = Analyse(new SorFile { PointCount = 5000 }, dir);
                 Assert.Throws<InvalidDataException>(() => util.Trace_Process(util.Fixed_Parameters(util.GetOTDR_Version())));
             }

@@ -58,7 +58,7 @@ namespace analysis
             // Kept without extension, so two files that differ only in extension get the same
             // FileName.
             fileName = Path.GetFileNameWithoutExtension(filePath);
-            FileStream fs = new FileStream(filePath, FileMode.Open);
+            FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(fs, Encoding.Default);
             int lenth = (int)fs.Length;
             byte[] B1 = new byte[lenth];
