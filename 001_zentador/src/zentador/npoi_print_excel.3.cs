@@ -32,7 +32,7 @@ namespace zentador
                     case pics_type.BMP:
                         patriarch_pic.CreatePicture(anchor_pic, hssfworkbook.AddPicture(
                             System.IO.File.ReadAllBytes(pics_got_path_ + i + ".Bmp"),
-                            PictureType.JPEG));
+                            PictureType.DIB));
                         break;
                     case pics_type.JPEG:
                         patriarch_pic.CreatePicture(anchor_pic, hssfworkbook.AddPicture(

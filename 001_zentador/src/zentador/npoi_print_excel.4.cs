@@ -30,17 +30,17 @@ namespace zentador
             if (WinZhi.Languae_selected == (int)WinZhi.languae.zh_cn)
             {
                 // Narrow layout used when one_p_num_ is 2. It puts one label/value pair per row in
-                // columns 10 to 12, over ten rows starting at tu_start_hang. guangbiao_ is not
-                // read in this branch, so cursor readings never appear in this layout. The row
-                // order differs from the wide layout: index and attenuation threshold come before
-                // average time, and each threshold gets its own row.
+                // columns 10 to 12 counted from lie_start, over ten rows starting at tu_start_hang.
+                // guangbiao_ is not read in this branch, so cursor readings never appear in this
+                // layout. The row order differs from the wide layout: index and attenuation
+                // threshold come before average time, and each threshold gets its own row.
                 if (one_p_num_ == 2)
                 {
                     // A merged region draws the borders of every cell it covers. All three cells
                     // under the title therefore get the title style before the merge is added.
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10).CellStyle = style_biaoti_2;
+                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10 + lie_start).CellStyle = style_biaoti_2;
                     }
                     // Only the title row's height is set in this layout. The nine data rows keep
                     // whatever height the sheet already gives them.
@@ -58,7 +58,7 @@ namespace zentador
                     // merge and the single value cell share font and borders.
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     // The label takes two columns (K:L when lie_start is 0). The value sits alone
                     // in the third column, so no merge is needed for it.
@@ -71,7 +71,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 2, tu_start_hang + 2, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 2).GetCell(10+lie_start).SetCellValue("脉宽：");
@@ -82,7 +82,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 3, tu_start_hang + 3, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 3).GetCell(10+lie_start).SetCellValue("距离范围：");
@@ -93,7 +93,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 4, tu_start_hang + 4, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 4).GetCell(10+lie_start).SetCellValue("折射率：");
@@ -103,7 +103,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 5, tu_start_hang + 5, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 5).GetCell(10+lie_start).SetCellValue("衰减门限：");
@@ -114,7 +114,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 6, tu_start_hang + 6, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 6).GetCell(10+lie_start).SetCellValue("平均时间：");
@@ -125,7 +125,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 7, tu_start_hang + 7, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 7).GetCell(10+lie_start).SetCellValue("回散系数：");
@@ -134,7 +134,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 8, tu_start_hang + 8, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 8).GetCell(10+lie_start).SetCellValue("反射门限：");
@@ -143,7 +143,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 9, tu_start_hang + 9, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 9).GetCell(10+lie_start).SetCellValue("结束门限：");
@@ -388,7 +388,7 @@ namespace zentador
                 {
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10).CellStyle = style_biaoti_2;
+                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10 + lie_start).CellStyle = style_biaoti_2;
                     }
                     // The title row is sized from font_biaoti_2, as in the other branches. The
                     // data rows keep the height the sheet already gives them.
@@ -399,7 +399,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 1, tu_start_hang + 1, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 1).GetCell(10 + lie_start).SetCellValue("Wavelength：");
@@ -408,7 +408,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 2, tu_start_hang + 2, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 2).GetCell(10 + lie_start).SetCellValue("Pulse Width：");
@@ -417,7 +417,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 3, tu_start_hang + 3, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 3).GetCell(10 + lie_start).SetCellValue("Dist. Range：");
@@ -426,7 +426,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 4, tu_start_hang + 4, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 4).GetCell(10 + lie_start).SetCellValue("Group Index：");
@@ -435,7 +435,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 5, tu_start_hang + 5, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 5).GetCell(10 + lie_start).SetCellValue("Attenuation：");
@@ -446,7 +446,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 6, tu_start_hang + 6, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 6).GetCell(10 + lie_start).SetCellValue("Average：");
@@ -455,7 +455,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 7, tu_start_hang + 7, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 7).GetCell(10 + lie_start).SetCellValue("Backscatter：");
@@ -463,7 +463,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 8, tu_start_hang + 8, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 8).GetCell(10 + lie_start).SetCellValue("Reflectance：");
@@ -471,7 +471,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 9, tu_start_hang + 9, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 9).GetCell(10 + lie_start).SetCellValue("Fiber End：");
@@ -689,7 +689,7 @@ namespace zentador
                 {
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10).CellStyle = style_biaoti_2;
+                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10 + lie_start).CellStyle = style_biaoti_2;
                     }
                     sheet_pic.GetRow(tu_start_hang).HeightInPoints = (float)(1.1f*font_biaoti_2.FontHeightInPoints);
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang, tu_start_hang, 10 + lie_start, 12 + lie_start));
@@ -698,7 +698,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 1, tu_start_hang + 1, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 1).GetCell(10 + lie_start).SetCellValue("волны：");
@@ -707,7 +707,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 2, tu_start_hang + 2, 10 + lie_start, 11 + lie_start));
                     // The label lives in a fixed two-column merge, and no column widths are set
@@ -719,7 +719,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 3, tu_start_hang + 3, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 3).GetCell(10 + lie_start).SetCellValue("расстояние：");
@@ -728,7 +728,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 4, tu_start_hang + 4, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 4).GetCell(10 + lie_start).SetCellValue("показатель преломления：");
@@ -737,7 +737,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 5, tu_start_hang + 5, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 5).GetCell(10 + lie_start).SetCellValue("порог затухания：");
@@ -746,7 +746,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 6, tu_start_hang + 6, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 6).GetCell(10 + lie_start).SetCellValue("среднее время：");
@@ -755,7 +755,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 7, tu_start_hang + 7, 10 + lie_start, 11 + lie_start));
                     // This is one of the longest labels in the block. It gets the same K:L merge
@@ -766,7 +766,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 8, tu_start_hang + 8, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 8).GetCell(10 + lie_start).SetCellValue("отражение порог：");
@@ -774,7 +774,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 9, tu_start_hang + 9, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 9).GetCell(10 + lie_start).SetCellValue("конец порог：");
@@ -987,7 +987,7 @@ namespace zentador
                 {
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10).CellStyle = style_biaoti_2;
+                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10 + lie_start).CellStyle = style_biaoti_2;
                     }
                     // The title row height is 1.1 times the title font. A 12-point font gives 13.2
                     // points.
@@ -998,7 +998,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 1, tu_start_hang + 1, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 1).GetCell(10 + lie_start).SetCellValue("波長：");
@@ -1007,7 +1007,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 2, tu_start_hang + 2, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 2).GetCell(10 + lie_start).SetCellValue("脈寬：");
@@ -1016,7 +1016,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 3, tu_start_hang + 3, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 3).GetCell(10 + lie_start).SetCellValue("距離範圍：");
@@ -1025,7 +1025,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 4, tu_start_hang + 4, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 4).GetCell(10 + lie_start).SetCellValue("折射率：");
@@ -1034,7 +1034,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 5, tu_start_hang + 5, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 5).GetCell(10 + lie_start).SetCellValue("衰減門限：");
@@ -1043,7 +1043,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 6, tu_start_hang + 6, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 6).GetCell(10 + lie_start).SetCellValue("平均時間：");
@@ -1052,7 +1052,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 7, tu_start_hang + 7, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 7).GetCell(10 + lie_start).SetCellValue("回散係數：");
@@ -1060,7 +1060,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 8, tu_start_hang + 8, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 8).GetCell(10 + lie_start).SetCellValue("反射門限：");
@@ -1068,7 +1068,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 9, tu_start_hang + 9, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 9).GetCell(10 + lie_start).SetCellValue("結束門限：");
@@ -1278,7 +1278,7 @@ namespace zentador
                 {
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10).CellStyle = style_biaoti_2;
+                        sheet_pic.GetRow(tu_start_hang).CreateCell(i + 10 + lie_start).CellStyle = style_biaoti_2;
                     }
                     // Title row height is 1.1 times font_biaoti_2. The data rows are not resized
                     // here.
@@ -1289,7 +1289,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 1).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 1, tu_start_hang + 1, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 1).GetCell(10 + lie_start).SetCellValue("Comp. de Onda：");
@@ -1298,7 +1298,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 2).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 2, tu_start_hang + 2, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 2).GetCell(10 + lie_start).SetCellValue("Largura de Pulso：");
@@ -1307,7 +1307,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 3).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 3, tu_start_hang + 3, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 3).GetCell(10 + lie_start).SetCellValue("Dist. Alcance：");
@@ -1316,7 +1316,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 4).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 4, tu_start_hang + 4, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 4).GetCell(10 + lie_start).SetCellValue("Índice de Grupo：");
@@ -1325,7 +1325,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 5).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 5, tu_start_hang + 5, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 5).GetCell(10 + lie_start).SetCellValue("Atenuação：");
@@ -1334,7 +1334,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 6).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 6, tu_start_hang + 6, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 6).GetCell(10 + lie_start).SetCellValue("Média：");
@@ -1343,7 +1343,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 7).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 7, tu_start_hang + 7, 10 + lie_start, 11 + lie_start));
                     // The backscatter label sits in the same two-column merge as the others, with
@@ -1353,7 +1353,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 8).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 8, tu_start_hang + 8, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 8).GetCell(10 + lie_start).SetCellValue("Reflectância：");
@@ -1361,7 +1361,7 @@ namespace zentador
 
                     for (int i = 0; i < 3; i++)
                     {
-                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10).CellStyle = style_data_shi;
+                        sheet_pic.GetRow(tu_start_hang + 9).CreateCell(i + 10 + lie_start).CellStyle = style_data_shi;
                     }
                     sheet_pic.AddMergedRegion(new CellRangeAddress(tu_start_hang + 9, tu_start_hang + 9, 10 + lie_start, 11 + lie_start));
                     sheet_pic.GetRow(tu_start_hang + 9).GetCell(10 + lie_start).SetCellValue("Fim de Fibra：");
