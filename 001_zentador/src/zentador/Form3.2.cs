@@ -436,15 +436,16 @@ namespace zentador
       /// <summary>
       /// Cuts toward zero instead of rounding. ToFixed(3.14159, 2): n = 100, 3 + Floor(14.159) /
       /// 100 = 3.14. For -3.14159 Ceiling is used so the cut also goes toward zero: -3 +
-      /// Ceiling(-14.159) / 100 = -3.14.
+      /// Ceiling(-14.159) / 100 = -3.14. The cut is made in decimal: as a double, 1.15 - 1 is
+      /// 0.1499..., whose Floor would give 1.14.
       /// </summary>
       public static double ToFixed(double d, int s)
 	{
-	    double n = Math.Pow(10,s);
+	    decimal n = (decimal)Math.Pow(10,s), m = (decimal)d;
         if (d<0)
-        return Math.Truncate(d) + Math.Ceiling((d - Math.Truncate(d)) * n) / n ;
+        return (double)(Math.Truncate(m) + Math.Ceiling((m - Math.Truncate(m)) * n) / n);
         else
-	    return  Math.Truncate(d) + Math.Floor((d - Math.Truncate(d)) * n) / n ;
+	    return (double)(Math.Truncate(m) + Math.Floor((m - Math.Truncate(m)) * n) / n);
 	}
 
     }

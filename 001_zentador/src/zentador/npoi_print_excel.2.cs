@@ -19,9 +19,9 @@ namespace zentador
             {
                 #region 中文
                 // When p1_first_ is true, six header rows are written (hang_start to
-                // hang_start+5); otherwise only two rows (file name, then fiber number and time)
-                // are written at hang_start. Callers that place content below the header need to
-                // skip the matching number of rows.
+                // hang_start+5); otherwise only two rows (file name, then fiber number and, with
+                // BiaoTi.hasTime, time) are written at hang_start. Callers that place content below
+                // the header need to skip the matching number of rows.
                 if (p1_first_)
                 {
                     // Only 4 or 6 traces per page use the wide layout: rows one to four span 27
@@ -155,9 +155,9 @@ namespace zentador
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, lie_start, 6 + lie_start));
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, 7 + lie_start, 12 + lie_start));
                     this.sheet_pic.GetRow(1 + hang_start).GetCell(lie_start).SetCellValue("光纤芯号:" + fiber_num_);
-                    // In the short header the measure time is written without checking
-                    // BiaoTi.hasTime.
-                    this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("测试时间:" + Sor_Date_Time.ToString());
+                    // The measure time is added only when BiaoTi.hasTime is set.
+                    if (BiaoTi.hasTime)
+                        this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("测试时间:" + Sor_Date_Time.ToString());
                 }
 
                 #endregion
@@ -255,8 +255,9 @@ namespace zentador
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(5 + hang_start, 5 + hang_start, 7 + lie_start, 12 + lie_start));
                     this.sheet_pic.GetRow(5 + hang_start).GetCell(lie_start).SetCellValue("Fiber Id:" + fiber_num_);
 
-                    // In this branch the measure time is written without checking BiaoTi.hasTime.
-                    this.sheet_pic.GetRow(5 + hang_start).GetCell(7 + lie_start).SetCellValue("Measure Time:" + Sor_Date_Time.ToString());
+                    // The measure time is added only when BiaoTi.hasTime is set.
+                    if (BiaoTi.hasTime)
+                        this.sheet_pic.GetRow(5 + hang_start).GetCell(7 + lie_start).SetCellValue("Measure Time:" + Sor_Date_Time.ToString());
                 }
                 else
                 {
@@ -272,7 +273,8 @@ namespace zentador
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, lie_start, 6 + lie_start));
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, 7 + lie_start, 12 + lie_start));
                     this.sheet_pic.GetRow(1 + hang_start).GetCell(lie_start).SetCellValue("Fiber Id:" + fiber_num_);
-                    this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("Measure Time:" + Sor_Date_Time.ToString());
+                    if (BiaoTi.hasTime)
+                        this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("Measure Time:" + Sor_Date_Time.ToString());
                 }
 
                 #endregion
@@ -388,7 +390,8 @@ namespace zentador
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, lie_start, 6 + lie_start));
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, 7 + lie_start, 12 + lie_start));
                     this.sheet_pic.GetRow(1 + hang_start).GetCell(lie_start).SetCellValue("основной номер волокна:" + fiber_num_);
-                    this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("продолжительность испытания:" + Sor_Date_Time.ToString());
+                    if (BiaoTi.hasTime)
+                        this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("продолжительность испытания:" + Sor_Date_Time.ToString());
                 }
                 #endregion
             }
@@ -504,7 +507,8 @@ namespace zentador
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, lie_start, 6 + lie_start));
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, 7 + lie_start, 12 + lie_start));
                     this.sheet_pic.GetRow(1 + hang_start).GetCell(lie_start).SetCellValue("光纖芯號:" + fiber_num_);
-                    this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("測試時間:" + Sor_Date_Time.ToString());
+                    if (BiaoTi.hasTime)
+                        this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("測試時間:" + Sor_Date_Time.ToString());
                 }
 
                 #endregion
@@ -601,8 +605,9 @@ namespace zentador
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(5 + hang_start, 5 + hang_start, 7 + lie_start, 12 + lie_start));
                     this.sheet_pic.GetRow(5 + hang_start).GetCell(lie_start).SetCellValue("ID da Fibra:" + fiber_num_);
 
-                    // In this branch the measure time is written without checking BiaoTi.hasTime.
-                    this.sheet_pic.GetRow(5 + hang_start).GetCell(7 + lie_start).SetCellValue("Hora da Medição:" + Sor_Date_Time.ToString());
+                    // The measure time is added only when BiaoTi.hasTime is set.
+                    if (BiaoTi.hasTime)
+                        this.sheet_pic.GetRow(5 + hang_start).GetCell(7 + lie_start).SetCellValue("Hora da Medição:" + Sor_Date_Time.ToString());
 
                 }
                 else
@@ -619,7 +624,8 @@ namespace zentador
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, lie_start, 6 + lie_start));
                     this.sheet_pic.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(1 + hang_start, 1 + hang_start, 7 + lie_start, 12 + lie_start));
                     this.sheet_pic.GetRow(1 + hang_start).GetCell(lie_start).SetCellValue("ID da Fibra:" + fiber_num_);
-                    this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("Hora da Medição:" + Sor_Date_Time.ToString());
+                    if (BiaoTi.hasTime)
+                        this.sheet_pic.GetRow(1 + hang_start).GetCell(7 + lie_start).SetCellValue("Hora da Medição:" + Sor_Date_Time.ToString());
                 }
 
                 #endregion
